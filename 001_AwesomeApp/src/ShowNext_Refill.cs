@@ -1,0 +1,32 @@
+using System;
+
+namespace AwesomeApp
+{
+    public class ShowNext_Refill
+    {
+        private Next_Refill next_Refill;
+
+        private string result;
+        public string Result
+        {
+            get { return result; }
+            set { result = value; }
+        }
+
+       /// <summary>
+       /// All refill dates are counted in 30-day steps from this fixed origin; Convert uses the
+       /// current culture to parse it.
+       /// </summary>
+       private void Execute()
+        {
+            DateTime origin = Convert.ToDateTime("08/17/2022");
+            next_Refill = new Next_Refill(origin);
+            string s = next_Refill.DisplayDate;
+            result = s;
+        }
+        public ShowNext_Refill()
+        {
+            Execute();
+        }
+    }
+}
