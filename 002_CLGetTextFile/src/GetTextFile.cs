@@ -81,6 +81,7 @@ namespace CLGetTextFile
             // Starts with a default ErrorHandler so Error is never null after construction.
             error = new ErrorHandler();
             fileNotFound = false;
+            CheckForFile();
             if (fileNotFound)
             {
                 msg = String.Format("Input file {0} was not found", fileName);
