@@ -167,18 +167,10 @@ namespace Xamarin.Forms.Platform.Android
             {
                 Label label = child as Label;
                 Button button = child as Button;
-                if (label != null && label.FormattedText != null)
+                if (label != null)
                 {
-                    List<string> spans = new List<string>();
-                    foreach (Span span in label.FormattedText.Spans)
-                    {
-                        spans.Add(span.Text);
-                    }
-                    Console.WriteLine(string.Join("", spans));
-                }
-                else if (label != null)
-                {
-                    Console.WriteLine(label.Text);
+                    // A FormattedString's text is its spans' text joined.
+                    Console.WriteLine(label.FormattedText != null ? label.FormattedText.ToString() : label.Text);
                 }
                 else if (button != null)
                 {
