@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using AwesomeApp.Droid;
 using Xunit;
@@ -33,20 +34,31 @@ namespace AwesomeApp.Tests
             Assert.DoesNotContain("3 times", output);
         }
 
-        [Fact]
-        public void CalculatePatchDay_ShowsRefillDatesAndPatchDay()
+        [Theory]
+        [InlineData("en-US")]
+        [InlineData("en-GB")]
+        public void CalculatePatchDay_ShowsRefillDatesAndPatchDay(string culture)
         {
-            DateTime refill = new DateTime(2022, 8, 17);
-            while (refill < DateTime.Now)
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo(culture);
+            try
             {
-                refill = refill.AddDays(30);
-            }
-            int day = (DateTime.Now - new DateTime(2021, 3, 23)).Days % 3 + 1;
+                DateTime refill = new DateTime(2022, 8, 17);
+                while (refill < DateTime.Now)
+                {
+                    refill = refill.AddDays(30);
+                }
+                int day = (DateTime.Now - new DateTime(2021, 3, 23)).Days % 3 + 1;
 
-            string output = Launch("1\n");
-            Assert.Contains("[1] Refill Dates" + nl + refill.AddDays(-30).ToShortDateString() + nl
-                + refill.ToShortDateString() + nl + refill.AddDays(30).ToShortDateString() + nl, output);
-            Assert.Contains("Patch day=" + day + nl, output);
+                string output = Launch("1\n");
+                Assert.Contains("[1] Refill Dates" + nl + refill.AddDays(-30).ToShortDateString() + nl
+                    + refill.ToShortDateString() + nl + refill.AddDays(30).ToShortDateString() + nl, output);
+                Assert.Contains("Patch day=" + day + nl, output);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = before;
+            }
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 
 namespace AwesomeApp
 {
@@ -91,7 +92,7 @@ namespace AwesomeApp
         /// </summary>
         public ExtractDate()
         {
-            dt = Convert.ToDateTime("3-23-2021");
+            dt = Convert.ToDateTime("3-23-2021", CultureInfo.InvariantCulture);
             cycle = 3;
         }
     }

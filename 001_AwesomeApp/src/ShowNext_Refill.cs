@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace AwesomeApp
 {
@@ -14,12 +15,12 @@ namespace AwesomeApp
         }
 
        /// <summary>
-       /// All refill dates are counted in 30-day steps from this fixed origin; Convert uses the
-       /// current culture to parse it.
+       /// All refill dates are counted in 30-day steps from this fixed origin; it is written month
+       /// first, so it is parsed with the invariant culture whatever the device's culture.
        /// </summary>
        private void Execute()
         {
-            DateTime origin = Convert.ToDateTime("08/17/2022");
+            DateTime origin = Convert.ToDateTime("08/17/2022", CultureInfo.InvariantCulture);
             next_Refill = new Next_Refill(origin);
             string s = next_Refill.DisplayDate;
             result = s;
