@@ -22,8 +22,8 @@ namespace AwesomeApp
             string strCycle = string.Format("  <cycle>{0}</cycle>", cycle);
             try
             {
-                FileStream fStram = new FileStream(fileName, FileMode.Truncate);
-                StreamWriter sw = new StreamWriter(fStram);
+                FileStream fStream = new FileStream(fileName, FileMode.Truncate);
+                StreamWriter sw = new StreamWriter(fStream);
                 sw.WriteLine("<begin>");
 
                 sw.WriteLine(strStart);
@@ -32,7 +32,7 @@ namespace AwesomeApp
                 sw.WriteLine("</begin>");
                
                 sw.Close();
-                fStram.Close();
+                fStream.Close();
             }
             catch (Exception e)
             {

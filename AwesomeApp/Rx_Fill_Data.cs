@@ -28,7 +28,7 @@ namespace AwesomeApp
             set { lastMonthFillDate = value; }
         }
 
-        public DateTime NextMonthillDate
+        public DateTime NextMonthFillDate
         {
             get { return nextMonthFillDate; }
             set { nextMonthFillDate = value; }
