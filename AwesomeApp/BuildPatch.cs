@@ -32,8 +32,6 @@ namespace AwesomeApp
             PatchDay patchDay = new PatchDay();
             // Trim drops the trailing newlines so Refill_Info holds just the three date lines.
             refill_Info = new Refill_Info(rxDates.Trim(), patchDay.Day);
-            // The PatchDay text is read here but not stored; only Day reaches Refill_Info.
-            string s = patchDay.Result;
         }
         public BuildPatch()
         {

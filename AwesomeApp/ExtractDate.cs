@@ -43,7 +43,7 @@ namespace AwesomeApp
             try
             {
                word = line.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
-               strDate = word[2].ToString();
+               strDate = word[2];
                 dt = Convert.ToDateTime(strDate);
             }
             catch (Exception e)
@@ -60,7 +60,7 @@ namespace AwesomeApp
             try
             {
                 word = line.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
-                strCycle = word[2].ToString();
+                strCycle = word[2];
                 cycle = Convert.ToInt32(strCycle);
              }
             catch (Exception e)

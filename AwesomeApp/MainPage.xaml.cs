@@ -50,10 +50,9 @@ namespace AwesomeApp
 
             // Display for User
             Show_Patch_Data pd = new Show_Patch_Data(bp.Rf_Info);
-            string stx = pd.S;
 
             // Point of this code in this example to set text in button as text is received.
-            ((Button)sender).Text = stx;
+            ((Button)sender).Text = pd.S;
         }
 
         public MainPage()

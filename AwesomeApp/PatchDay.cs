@@ -31,11 +31,8 @@ namespace AwesomeApp
         {
             getCount = new GetCount(startDay, 3);
             day = getCount.Day;
-            string sday = day.ToString();
-            string sDate = startDay.ToShortDateString();
 
-            string result = string.Format("Day={0}", day);
-            this.result = result;
+            result = string.Format("Day={0}", day);
          }
         private void Execute()
         {

@@ -34,9 +34,8 @@ namespace AwesomeApp
                 sw.Close();
                 fStream.Close();
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string msg = e.Message;
             }
         }
         public Rewrite_XML_File(string fileName, DateTime newDate, int cycle)

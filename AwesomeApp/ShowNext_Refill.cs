@@ -22,8 +22,7 @@ namespace AwesomeApp
         {
             DateTime origin = Convert.ToDateTime("08/17/2022", CultureInfo.InvariantCulture);
             next_Refill = new Next_Refill(origin);
-            string s = next_Refill.DisplayDate;
-            result = s;
+            result = next_Refill.DisplayDate;
         }
         public ShowNext_Refill()
         {
